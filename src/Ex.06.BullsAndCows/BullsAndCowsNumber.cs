@@ -57,7 +57,7 @@ namespace BullsAndCows
         {
             if (number == null || number.Length != 4 || !Array.TrueForAll(number.ToCharArray(), char.IsAsciiDigit))
             {
-                throw new ArgumentException("A guess is exactly four digits.", "number");
+                throw new ArgumentException("A guess is exactly four digits.", nameof(number));
             }
 
             return this.TryToGuess(number[0] - '0', number[1] - '0', number[2] - '0', number[3] - '0');
